@@ -48,7 +48,7 @@ class ReadWriteTxt
 		   {
 			   string temp = getlines[linenum-1];
 			getlines[linenum-1] = contents;
-			System.IO.File.WriteAllLines(path, getlines, System.Text.Encoding.Default);
+			System.IO.File.WriteAllLines(path, getlines, encoding);
 		   }
 		}
 
