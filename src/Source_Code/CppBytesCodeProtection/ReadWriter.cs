@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using System.Collections;
-class ReadWriteTxt
+public class ReadWriteTxt
 {
 	 public static string readTxtLine(string path, int line,System.Text.Encoding encoding)//读指定行的代码
 		{
