@@ -10,7 +10,7 @@ public class ReadWriteTxt
 
 		   string[] getlines = System.IO.File.ReadAllLines(path,encoding);
 
-			   if ((linenum < 0) || (linenum >= getlines.Length))
+			   if ((linenum < 1) || (linenum >= getlines.Length))
 			   {
 				   return getlines[getlines.Length - 1];
 			   }
@@ -28,7 +28,7 @@ public class ReadWriteTxt
 
 			string[] getlines = System.IO.File.ReadAllLines(path,encoding);
 
-		   if ((linenum < 0) || (linenum >= getlines.Length)) {
+		   if ((linenum < 1) || (linenum >= getlines.Length)) {
 				return getlines[0];
 		   }
 		   else {
@@ -81,11 +81,11 @@ public class ReadWriteTxt
 			//改变数组大小
 			Array.Resize<string>(ref array, array.Length + 1);
 			for (int x = array.Length - 1; x >= 0;x--) {
-				array[x] = array[x-1];
-				if (x - 1 == index) {
-					array[x - 1] = data;
+				if (x == index) {
+					array[x] = data;
 					break;
 				}
+				array[x] = array[x-1];
 			}
 			return array;
 		}

@@ -46,7 +46,9 @@ public class ReadWriteTxtTests
 		string path = file("a", "c");
 		ReadWriteTxt.writeTxtAdd(path, 2, "b", Encoding.UTF8);
 		Assert.Equal(new[] { "a", "b", "c" }, File.ReadAllLines(path));
+		ReadWriteTxt.writeTxtAdd(path, 4, "d", Encoding.UTF8);
+		Assert.Equal(new[] { "a", "b", "c", "d" }, File.ReadAllLines(path));
 		ReadWriteTxt.writeTxtRemove(path, 1, Encoding.UTF8);
-		Assert.Equal(new[] { "b", "c" }, File.ReadAllLines(path));
+		Assert.Equal(new[] { "b", "c", "d" }, File.ReadAllLines(path));
 	}
 }
