@@ -46,7 +46,6 @@ public class ReadWriteTxt
 
 		   if ((linenum >= 1) && (linenum <= getlines.Length))
 		   {
-			   string temp = getlines[linenum-1];
 			getlines[linenum-1] = contents;
 			System.IO.File.WriteAllLines(path, getlines, encoding);
 		   }
