@@ -51,9 +51,9 @@ public class ReadWriteTxt
 		   }
 		}
 
-		public static void writeTxtStr(string path, string str, System.Text.Encoding encoding,bool bo)
+		public static void writeTxtStr(string path, string str, System.Text.Encoding encoding,bool append)
 		{
-			StreamWriter sw=new StreamWriter(path,bo,encoding);
+			StreamWriter sw=new StreamWriter(path,append,encoding);
 			sw.WriteLine(str);
 			sw.Flush();
 			sw.Close();
